@@ -109,6 +109,8 @@ namespace KatipSecSis
         public frmClient()
         {
             InitializeComponent();
+            hookProc = HookProc;
+            Hook = SetWindowsHookEx(13, hookProc, GetModuleHandle(Process.GetCurrentProcess().MainModule.ModuleName), 0);
         }
 
         #region Form Form 
@@ -124,6 +126,16 @@ namespace KatipSecSis
             bool top = this.TopMost;
             this.TopMost = true;
             this.TopMost = top;
+        }
+
+        /// <summary>
+        /// A second instance posts WindowMessageId to every window; this one comes to the front.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == NativeMethods.WindowMessageId)
+                activateForm();
+            base.WndProc(ref m);
         }
 
         /// <summary>
@@ -418,6 +430,7 @@ namespace KatipSecSis
         /// </summary>
         private void frmClient_FormClosed(object sender, FormClosedEventArgs e)
         {
+            UnhookWindowsHookEx(Hook);
             System.Windows.Forms.Application.ExitThread();
         }
 

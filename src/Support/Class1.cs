@@ -36,7 +36,11 @@ namespace Support
         {
             System.Windows.Forms.Application.EnableVisualStyles();
             System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
-            System.Windows.Forms.Application.Run(new KatipSecSis.frmClient());
+            // Only the instance that holds the mutex runs; another one wakes it and ends.
+            if (mutex.WaitOne(TimeSpan.Zero, true))
+                System.Windows.Forms.Application.Run(new KatipSecSis.frmClient());
+            else
+                NativeMethods.PostMessage((IntPtr)NativeMethods.MaxUnsignedShort, NativeMethods.WindowMessageId, IntPtr.Zero, IntPtr.Zero);
         }
     }
 
