@@ -11,23 +11,36 @@ namespace KatipSecSis.Tests
             Database.Reset();
         }
 
-        [Fact]
-        public void Statistics_list_the_attempts_of_one_text_and_clear_them()
+        static frmIstatistik Statistics()
         {
             Veritabani vt = new Veritabani();
             vt.IstatistikKaydet(2, "14.12.2026 10:00", 5, 1, 6);
             vt.IstatistikKaydet(2, "14.12.2026 10:05", 7, 0, 7);
             vt.IstatistikKaydet(1, "14.12.2026 10:10", 3, 2, 5);
-            using (frmIstatistik dialog = new frmIstatistik(2))
+            frmIstatistik dialog = new frmIstatistik(2);
+            dialog.Show();
+            return dialog;
+        }
+
+        [Fact]
+        public void Statistics_list_the_attempts_of_one_text()
+        {
+            using (frmIstatistik dialog = Statistics())
             {
-                dialog.Show();
                 ListView list = Ui.Field<ListView>(dialog, "lvIstatistik");
                 Assert.Equal(2, list.Items.Count);
                 Assert.Equal(new[] { "14.12.2026 10:05", "7", "0", "7" },
                     new[] { list.Items[1].SubItems[0].Text, list.Items[1].SubItems[1].Text, list.Items[1].SubItems[2].Text, list.Items[1].SubItems[3].Text });
+            }
+        }
 
+        [Fact]
+        public void Clearing_empties_the_list_and_keeps_the_other_texts_attempts()
+        {
+            using (frmIstatistik dialog = Statistics())
+            {
                 Ui.Field<Button>(dialog, "btnTemizle").PerformClick();
-                Assert.Empty(list.Items);
+                Assert.Empty(Ui.Field<ListView>(dialog, "lvIstatistik").Items);
                 Assert.Equal(new object[] { 1L }, Database.Query("SELECT MetinID FROM tblIstatistik").Rows[0].ItemArray);
                 Assert.Single(Database.Query("SELECT * FROM tblIstatistik").Rows);
             }

@@ -44,7 +44,7 @@ namespace KatipSecSis.Tests
                 Assert.Equal("İstanbul", texts.Text);
                 Assert.StartsWith("İstanbul, iki kıtayı", Ui.Field<RichTextBox>(form, "txt_test").Text);
                 Assert.Equal("Doğru Kelime Sayısı :", Ui.Field<Label>(form, "label1").Text);
-                Assert.Equal(16, form.Icon.Width);
+                Assert.Equal(0, form.Icon.ToBitmap().GetPixel(8, 8).A);
             }
         }
 
