@@ -701,7 +701,7 @@ namespace KatipSecSis
                 {
                     // Backspace is blocked only while hedefalindi is set.
                     if (hedefalindi)
-                        e.Handled = true;
+                        e.SuppressKeyPress = true;
                 }
             }
         }

@@ -133,11 +133,11 @@ namespace KatipSecSis.Tests
                 Action<int, bool> set = (item, value) => { options.SelectedIndex = item; options.SetItemChecked(item, value); };
 
                 Ui.KeyDown(form, Keys.I);
-                Assert.False(Ui.KeyDown(form, Keys.Back).Handled);
+                Assert.False(Ui.KeyDown(form, Keys.Back).SuppressKeyPress);
                 set(1, true);
-                Assert.True(Ui.KeyDown(form, Keys.Back).Handled);
+                Assert.True(Ui.KeyDown(form, Keys.Back).SuppressKeyPress);
                 set(1, false);
-                Assert.False(Ui.KeyDown(form, Keys.Back).Handled);
+                Assert.False(Ui.KeyDown(form, Keys.Back).SuppressKeyPress);
 
                 set(0, true);
                 Assert.False(Ui.Field<Panel>(form, "panel1").Visible);
