@@ -26,8 +26,8 @@ namespace Support
     internal static class Startup
     {
         /// <summary>
-        /// Created as owned while the type initializes, before Main runs. Because it is static, it
-        /// lives until the process ends.
+        /// Asks for ownership while the type initializes, before Main runs; a second instance does
+        /// not get it, and Main checks that. Because it is static, it lives until the process ends.
         /// </summary>
         static System.Threading.Mutex mutex = new System.Threading.Mutex(true, StringTable.ReadPackedString(3371));
 
