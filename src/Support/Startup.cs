@@ -7,7 +7,7 @@ namespace Support
 {
     internal class NativeMethods
     {
-        public const int MaxUnsignedShort = 65535;
+        public const int HWND_BROADCAST = 65535;
 
         [System.Runtime.InteropServices.DllImport("user32", EntryPoint = "PostMessage")]
         public static extern bool PostMessage(System.IntPtr hwnd, int msg, System.IntPtr wparam, System.IntPtr lparam);
@@ -40,7 +40,7 @@ namespace Support
             if (mutex.WaitOne(TimeSpan.Zero, true))
                 System.Windows.Forms.Application.Run(new KatipSecSis.frmClient());
             else
-                NativeMethods.PostMessage((IntPtr)NativeMethods.MaxUnsignedShort, NativeMethods.WindowMessageId, IntPtr.Zero, IntPtr.Zero);
+                NativeMethods.PostMessage((IntPtr)NativeMethods.HWND_BROADCAST, NativeMethods.WindowMessageId, IntPtr.Zero, IntPtr.Zero);
         }
     }
 
