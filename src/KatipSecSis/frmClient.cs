@@ -396,9 +396,7 @@ namespace KatipSecSis
             if (keyData == (Keys.V | Keys.Control)) return true;
             if (keyData == (Keys.A | Keys.Control)) return true;
             if (keyData == Keys.Return) return true;
-            // The flag values 1+2+8+16 add to 27, the value of Keys.Escape, so this entry matches
-            // Ctrl+Esc.
-            if (keyData == (Keys.LButton | Keys.RButton | Keys.Back | Keys.ShiftKey | Keys.Control)) return true;
+            if (keyData == (Keys.Escape | Keys.Control)) return true;
             if (keyData == Keys.Tab) return true;
             return base.ProcessCmdKey(ref msg, keyData);
         }
@@ -683,9 +681,8 @@ namespace KatipSecSis
             }
             else
             {
-                // These are the arrow-key codes. A trailing entry-784 character is removed and the
-                // caret is put back where it was.
-                if (e.KeyValue == 37 || e.KeyValue == 39 || e.KeyValue == 38 || e.KeyValue == 40)
+                // A trailing entry-784 character is removed and the caret is put back where it was.
+                if (e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
                 {
                     if (txt_client.Text.Length > 1)
                     {
@@ -697,7 +694,7 @@ namespace KatipSecSis
                         }
                     }
                 }
-                else if (e.KeyValue == 8)
+                else if (e.KeyCode == Keys.Back)
                 {
                     // Backspace is blocked only while hedefalindi is set.
                     if (hedefalindi)
