@@ -57,7 +57,7 @@ namespace KatipSecSis
             }
             catch (Exception ex)
             {
-                DialogResult dr = MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -77,7 +77,7 @@ namespace KatipSecSis
             OleDbCommand cmd = new OleDbCommand("SELECT * FROM tblMetins ORDER BY MetinID DESC", Baglanti);
             DataTable dt = new DataTable();
             OleDbDataAdapter da = new OleDbDataAdapter(cmd);
-            int recordsInDataTable = da.Fill(dt);
+            da.Fill(dt);
             if (Baglanti.State == ConnectionState.Open) Baglanti.Close();
 
             return dt;
@@ -105,7 +105,7 @@ namespace KatipSecSis
                 cmd.Parameters[3].Value = yanlis;
                 cmd.Parameters.Add("@p1", OleDbType.Integer);
                 cmd.Parameters[4].Value = toplam;
-                int affect = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -127,11 +127,11 @@ namespace KatipSecSis
                 OleDbCommand cmd = new OleDbCommand("DELETE FROM tblMetins WHERE MetinID=@p1", Baglanti);
                 cmd.Parameters.Add("@p1", OleDbType.Integer);
                 cmd.Parameters[0].Value = metinid;
-                int affect = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
-                DialogResult dr = MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -156,7 +156,7 @@ namespace KatipSecSis
             }
             catch (Exception ex)
             {
-                DialogResult dr = MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -213,7 +213,7 @@ namespace KatipSecSis
             }
             catch (Exception ex)
             {
-                DialogResult dr = MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -234,11 +234,11 @@ namespace KatipSecSis
             {
                 OleDbCommand cmd = new OleDbCommand("SELECT * FROM tblAdaylar ", Baglanti);
                 OleDbDataAdapter adp = new OleDbDataAdapter(cmd);
-                int affect = adp.Fill(ds, "Adaylar");
+                adp.Fill(ds, "Adaylar");
             }
             catch (Exception ex)
             {
-                DialogResult dr = MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -259,11 +259,11 @@ namespace KatipSecSis
             {
                 OleDbCommand cmd = new OleDbCommand(sorgu, Baglanti);
                 OleDbDataAdapter adp = new OleDbDataAdapter(cmd);
-                int affect = adp.Fill(ds, "Adaylar");
+                adp.Fill(ds, "Adaylar");
             }
             catch (Exception ex)
             {
-                DialogResult dr = MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
             finally
             {

@@ -207,7 +207,7 @@ namespace KatipSecSis
             }
             catch (Exception)
             {
-                DialogResult result = MessageBox.Show(StringTable.ReadPackedString(589));
+                MessageBox.Show(StringTable.ReadPackedString(589));
             }
             return Ipr;
         }
@@ -406,7 +406,7 @@ namespace KatipSecSis
         /// </summary>
         void kapat()
         {
-            Process process = Process.Start(StringTable.ReadPackedString(694), AppDomain.CurrentDomain.FriendlyName);
+            Process.Start(StringTable.ReadPackedString(694), AppDomain.CurrentDomain.FriendlyName);
         }
       
         #endregion        
@@ -760,7 +760,7 @@ namespace KatipSecSis
         private void btnIstatistik_Click(object sender, EventArgs e)
         {
             frmIstatistik frmIstatistik = new frmIstatistik(Convert.ToInt32(cboMetin.SelectedValue));
-            DialogResult dr = frmIstatistik.ShowDialog();
+            frmIstatistik.ShowDialog();
         }
 
         private void btnKayitEkle_Click(object sender, EventArgs e)

@@ -146,7 +146,7 @@ namespace Support
                 stream.Read(keyBytes, 0, 8);
 
                 zeroKey = true;
-                foreach (byte b in keyBytes) if (b != (byte)0) { zeroKey = false; break; }
+                foreach (byte b in keyBytes) if (b != 0) { zeroKey = false; break; }
 
 
                 // An all-zero key field means the key is taken from the assembly's public key
@@ -167,7 +167,6 @@ namespace Support
 
                 ICryptoTransform ct = p.CreateDecryptor();
                 int blockBytes = ct.InputBlockSize;
-                int outputBytes = ct.OutputBlockSize;
 
                 byte[] input = new byte[ct.OutputBlockSize];
                 byte[] output = new byte[ct.InputBlockSize];
@@ -238,7 +237,7 @@ namespace Support
             {
                 // With neither layer, the bytes after the header are returned as stored.
                 byte[] bb = new byte[stream.Length - stream.Position];
-                int rr = stream.Read(bb, 0, bb.Length);
+                stream.Read(bb, 0, bb.Length);
                 return bb;
             }
         }
